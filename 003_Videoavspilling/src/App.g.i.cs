@@ -1,0 +1,24 @@
+#pragma warning disable 1591
+
+namespace Videoavspilling {
+    public partial class App : System.Windows.Application {
+
+        private bool _contentLoaded;
+
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+
+            #if DEBUG
+            System.Windows.Application.LoadComponent(this, new System.Uri("/Videoavspilling;component/App.xaml", System.UriKind.Relative));
+            #else
+            System.Windows.Application.LoadComponent(this, new System.Uri("/Videoavspilling;component/App.xaml", System.UriKind.Relative));
+            #endif
+        }
+    }
+}
+
+#pragma warning restore 1591
