@@ -29,6 +29,6 @@ static class Apps
         string output = process.StandardOutput.ReadToEnd();
         process.WaitForExit();
         Assert.Equal(0, process.ExitCode);
-        return output.Split("----\n");
+        return output.Split("====\n");
     }
 }

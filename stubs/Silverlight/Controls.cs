@@ -108,3 +108,19 @@ namespace System.Windows.Media.Animation
         }
     }
 }
+
+namespace System.Windows.Controls
+{
+    public class TextBox : Control
+    {
+        public string Text { get; set; } = "";
+        internal override string Shows => Host.Join(Host.Quote(Text), base.Shows);
+    }
+
+    public class ComboBox : Control
+    {
+        public List<object> Items { get; } = new List<object>();
+        public object SelectedValue { get; set; }
+        internal override string Shows => Host.Join("[" + string.Join(", ", Items) + "]", SelectedValue == null ? null : "selected " + SelectedValue, base.Shows);
+    }
+}

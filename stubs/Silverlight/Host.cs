@@ -1,6 +1,6 @@
 // Stand-in for the Silverlight plug-in: the start that it gives a page (create App, raise Startup,
 // show RootVisual) and a user's clicks and typing, as commands on standard input, one a line.
-// After the start and after each command it prints the shown tree, then a line "----".
+// After the start and after each command it prints the shown tree, then a line "====".
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
@@ -102,6 +102,12 @@ namespace System.Windows
                 case Button button when words[0] == "click":
                     button.OnClick();
                     break;
+                case TextBox box when words[0] == "type" && words.Length == 3:
+                    box.Text = words[2].Replace("\\n", "\n");
+                    break;
+                case ComboBox list when words[0] == "select" && words.Length == 3:
+                    list.SelectedValue = list.Items.FirstOrDefault(item => item.ToString() == words[2]);
+                    break;
                 default:
                     Console.WriteLine("cannot do: " + string.Join(" ", words));
                     break;
@@ -124,7 +130,7 @@ namespace System.Windows
         {
             Console.WriteLine(indent + Join(element.GetType().Name, element.Name, element.Shows));
             foreach (UIElement child in element.Inside) Print(child, indent + "  ");
-            if (indent == "") Console.WriteLine("----");
+            if (indent == "") Console.WriteLine("====");
         }
     }
 }

@@ -37,6 +37,29 @@ namespace System.Windows
         }
     }
 
+    public enum MessageBoxButton
+    {
+        OK,
+    }
+
+    public enum MessageBoxResult
+    {
+        None,
+        OK,
+    }
+
+    public static class MessageBox
+    {
+        public static MessageBoxResult Show(string messageBoxText) => Show(messageBoxText, "", MessageBoxButton.OK);
+
+        /// <summary>Prints the message and answers OK.</summary>
+        public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button)
+        {
+            Console.WriteLine("MessageBox [" + caption + "]: " + messageBoxText);
+            return MessageBoxResult.OK;
+        }
+    }
+
     public class StartupEventArgs : EventArgs
     {
     }

@@ -10,7 +10,8 @@ namespace System.Windows
 {
     internal static class Xaml
     {
-        internal const string X = "http://schemas.microsoft.com/winfx/2006/xaml";
+        const string X = "http://schemas.microsoft.com/winfx/2006/xaml";
+        internal static readonly XName Class = XName.Get("Class", X);
         static readonly string[] Namespaces = { "System.Windows.Controls", "System.Windows", "System.Windows.Shapes", "System.Windows.Media.Animation" };
         static readonly Assembly Self = typeof(Xaml).Assembly;
 
