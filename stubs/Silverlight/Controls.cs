@@ -89,12 +89,13 @@ namespace System.Windows.Media.Animation
     {
         object pending;
 
+        public Duration Duration { get; set; }
         public event EventHandler Completed;
 
         public void Begin()
         {
             Stop();
-            pending = Deployment.Current.Dispatcher.Schedule(TimeSpan.Zero, () =>
+            pending = Deployment.Current.Dispatcher.Schedule(Duration.TimeSpan, () =>
             {
                 pending = null;
                 Completed?.Invoke(this, EventArgs.Empty);

@@ -3,6 +3,7 @@
 // After the start and after each command it prints the shown tree, then a line "====".
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -81,9 +82,9 @@ namespace System.Windows
 
         static void Execute(string[] words)
         {
-            if (words[0] == "wait" && words.Length == 2)
+            if (words[0] == "wait" && words.Length == 2 && int.TryParse(words[1], out int ms))
             {
-                Wait(TimeSpan.FromMilliseconds(int.Parse(words[1])));
+                Wait(TimeSpan.FromMilliseconds(ms));
                 return;
             }
             UIElement element = words.Length > 1 ? All(app.RootVisual).FirstOrDefault(e => e.Name == words[1]) : null;
@@ -107,6 +108,11 @@ namespace System.Windows
                     break;
                 case ComboBox list when words[0] == "select" && words.Length == 3:
                     list.SelectedValue = list.Items.FirstOrDefault(item => item.ToString() == words[2]);
+                    break;
+                case Slider slider when words[0] == "slide" && words.Length == 3 && double.TryParse(words[2], CultureInfo.InvariantCulture, out double value):
+                    slider.RaiseMouse(UIElement.MouseLeftButtonDownEvent);
+                    slider.Value = value;
+                    slider.RaiseMouse(UIElement.MouseLeftButtonUpEvent);
                     break;
                 default:
                     Console.WriteLine("cannot do: " + string.Join(" ", words));

@@ -145,8 +145,15 @@ namespace System.Windows
 
     public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
 
+    public class RoutedEvent
+    {
+    }
+
     public class UIElement
     {
+        public static readonly RoutedEvent MouseLeftButtonDownEvent = new RoutedEvent();
+        public static readonly RoutedEvent MouseLeftButtonUpEvent = new RoutedEvent();
+        readonly List<(RoutedEvent, Delegate)> handlers = new List<(RoutedEvent, Delegate)>();
         internal readonly Dictionary<string, object> names = new Dictionary<string, object>();
         internal UIElement Parent;
 
@@ -158,6 +165,14 @@ namespace System.Windows
         {
             names.TryGetValue(name, out object found);
             return found;
+        }
+
+        public void AddHandler(RoutedEvent routedEvent, Delegate handler, bool handledEventsToo) => handlers.Add((routedEvent, handler));
+
+        internal void RaiseMouse(RoutedEvent routedEvent)
+        {
+            foreach (var (e, handler) in handlers.ToArray())
+                if (e == routedEvent) ((Input.MouseButtonEventHandler)handler)(this, new Input.MouseButtonEventArgs());
         }
 
         /// <summary>The elements directly inside this one.</summary>
@@ -178,6 +193,15 @@ namespace System.Windows
             }
         }
     }
+}
+
+namespace System.Windows.Input
+{
+    public class MouseButtonEventArgs : RoutedEventArgs
+    {
+    }
+
+    public delegate void MouseButtonEventHandler(object sender, MouseButtonEventArgs e);
 }
 
 namespace System.Windows.Ink
