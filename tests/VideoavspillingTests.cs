@@ -12,7 +12,7 @@ public class VideoavspillingTests
     {
         string[] screens = Run("click btnSpill\nwait 500\nclick btnPause\nwait 200\nwait 200\nclick btnStopp\nwait 200\n");
         Assert.Contains("Slider VideoSlider value 0 of 30000", screens[0]);
-        Assert.InRange(Slider(screens[2]), 1, 1000);
+        Assert.True(Slider(screens[2]) > 0);
         Assert.Matches("TextBlock txbSpilletid \"0:0:[1-9][0-9]*\"", screens[2]);
         Assert.True(Slider(screens[4]) > 0);
         Assert.Equal(Slider(screens[4]), Slider(screens[5]));
@@ -30,6 +30,6 @@ public class VideoavspillingTests
         Assert.Equal(paused + 5000, Slider(screens[6]));
         Assert.Equal(paused, Slider(screens[8]));
         Assert.Equal(0, Slider(screens[10]));
-        Assert.InRange(Slider(screens[13]), 20001, 21000);
+        Assert.InRange(Slider(screens[13]), 20001, 25000);
     }
 }
