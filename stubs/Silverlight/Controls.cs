@@ -73,6 +73,19 @@ namespace System.Windows.Controls
     public class Image : UIElement
     {
     }
+
+    public class TextBox : Control
+    {
+        public string Text { get; set; } = "";
+        internal override string Shows => Host.Join(Host.Quote(Text), base.Shows);
+    }
+
+    public class ComboBox : Control
+    {
+        public List<object> Items { get; } = new List<object>();
+        public object SelectedValue { get; set; }
+        internal override string Shows => Host.Join("[" + string.Join(", ", Items) + "]", SelectedValue == null ? null : "selected " + SelectedValue, base.Shows);
+    }
 }
 
 namespace System.Windows.Shapes
@@ -107,21 +120,5 @@ namespace System.Windows.Media.Animation
             if (pending != null) Deployment.Current.Dispatcher.Cancel(pending);
             pending = null;
         }
-    }
-}
-
-namespace System.Windows.Controls
-{
-    public class TextBox : Control
-    {
-        public string Text { get; set; } = "";
-        internal override string Shows => Host.Join(Host.Quote(Text), base.Shows);
-    }
-
-    public class ComboBox : Control
-    {
-        public List<object> Items { get; } = new List<object>();
-        public object SelectedValue { get; set; }
-        internal override string Shows => Host.Join("[" + string.Join(", ", Items) + "]", SelectedValue == null ? null : "selected " + SelectedValue, base.Shows);
     }
 }
