@@ -33,13 +33,13 @@ public class KjoreskoleVer3Tests
     [Fact]
     public void FerdigCountsTheStoredAnswersAndDisablesMoving()
     {
-        // Question 3's answer is only checked, not stored by Neste, so it counts as 0.
+        // Question 3's answer is only checked, not stored by Neste; Ferdig stores it.
         string[] screens = Run("click rb1\nclick btnNeste\nclick rb1\nclick btnNeste\nclick rb3\nclick btnFerdig\n");
         string summary = screens[6];
         Assert.Contains("På spørsmål 1 var riktig svar 1. Du svarte 1\n", summary);
         Assert.Contains("På spørsmål 2 var riktig svar 2. Du svarte 1\n", summary);
-        Assert.Contains("På spørsmål 3 var riktig svar 3. Du svarte 0\n", summary);
-        Assert.Contains("Du fikk  1 rette og 4 var feil, dvs 20 prosent er riktig", summary);
+        Assert.Contains("På spørsmål 3 var riktig svar 3. Du svarte 3\n", summary);
+        Assert.Contains("Du fikk  2 rette og 3 var feil, dvs 40 prosent er riktig", summary);
         Assert.Contains("Button btnForrige \"Forrige\" (disabled)", summary);
         Assert.Contains("Button btnNeste \"Neste\" (disabled)", summary);
         Assert.DoesNotContain("Button btnFerdig \"Ferdig\" (disabled)", summary);
@@ -51,8 +51,7 @@ public class KjoreskoleVer3Tests
         string[] screens = Run("click btnFerdig\n",
             site => File.WriteAllText(Path.Combine(site, "Sporsmol.txt"), "Hva nå?;ja;nei\n"));
         Assert.StartsWith("page script: throw new Error(\"Unhandled Error in Silverlight Application Index was outside", screens[0]);
-        // With no question loaded, Ferdig divides by zero: reported too, and the page is still there.
-        Assert.StartsWith("page script: throw new Error(\"Unhandled Error in Silverlight Application Attempted to divide by zero", screens[1]);
-        Assert.Contains("Button btnFerdig \"Ferdig\"", screens[1]);
+        // With no question loaded, Ferdig still gives its summary.
+        Assert.Contains("\nDu fikk  0 rette og 0 var feil, dvs 0 prosent er riktig\"", screens[1]);
     }
 }

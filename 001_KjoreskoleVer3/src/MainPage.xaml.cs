@@ -160,14 +160,18 @@ namespace KjoreskoleVer3
         }
 
         /// <summary>
-        /// The answer on screen is not saved here; only answers stored by Neste or Forrige are
-        /// counted.
+        /// The answer on screen is saved first, as Neste and Forrige do, so it is counted too.
         /// </summary>
         private void btnFerdig_Click(object sender, RoutedEventArgs e)
         {
             int i, prosent;
             int rette = 0;
             int antfeil = 0;
+            //--- Registrerer avkrysset svar ------
+            if (rb1.IsChecked == true) SporsmolTab[tabnr].Svar = 1;
+            else if (rb2.IsChecked == true) SporsmolTab[tabnr].Svar = 2;
+            else if (rb3.IsChecked == true) SporsmolTab[tabnr].Svar = 3;
+            else if (rb4.IsChecked == true) SporsmolTab[tabnr].Svar = 4;
             // === Tar bort animasjoner -----
             ContentControlAnimasjon.Content = "";
 
@@ -181,9 +185,9 @@ namespace KjoreskoleVer3
                                 " var riktig svar " + SporsmolTab[i].RettSvar.ToString() +
                                 ". Du svarte " + SporsmolTab[i].Svar.ToString() + "\r\n";
             }
-            // Integer division rounds down, e.g. 2 right of 3 gives 66. Zero loaded questions
-            // throws here.
-            prosent = rette * 100 / AntSporsmol;
+            // Integer division rounds down, e.g. 2 right of 3 gives 66. With no questions loaded
+            // the score is 0.
+            prosent = AntSporsmol == 0 ? 0 : rette * 100 / AntSporsmol;
             ContentControlAnimasjon.Content = ContentControlAnimasjon.Content + 
                         "\r\nDu fikk  " + rette.ToString() + " rette og " + antfeil.ToString() +
                         " var feil, dvs " + prosent.ToString() + " prosent er riktig";

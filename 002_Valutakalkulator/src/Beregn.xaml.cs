@@ -45,7 +45,7 @@ namespace Valutakalkulator
             comboBox1.Items.Clear();
             string inData;
             IsolatedStorageFile isoFile = IsolatedStorageFile.GetUserStoreForApplication();
-            StreamReader tekstfil = new StreamReader(isoFile.OpenFile(AppSettings.Filnavn, FileMode.Open, FileAccess.ReadWrite));
+            using StreamReader tekstfil = new StreamReader(isoFile.OpenFile(AppSettings.Filnavn, FileMode.Open, FileAccess.ReadWrite));
             inData = tekstfil.ReadLine();
             while (inData != null && inData != "")
             {

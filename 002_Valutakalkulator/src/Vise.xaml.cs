@@ -36,7 +36,7 @@ namespace Valutakalkulator
             else
             {
                 //Lese filen gjennom txtFilinnhold
-                StreamReader tekstfil = new StreamReader(myFile.OpenFile(AppSettings.Filnavn, FileMode.Open, FileAccess.ReadWrite));
+                using StreamReader tekstfil = new StreamReader(myFile.OpenFile(AppSettings.Filnavn, FileMode.Open, FileAccess.ReadWrite));
                 string temp;
                 string[] splitData = new string[2];
                 txtFilinnhold.Text = "Landkode     Kurs \r\n";
