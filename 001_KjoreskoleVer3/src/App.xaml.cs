@@ -55,14 +55,14 @@ namespace KjoreskoleVer3
         {
             try
             {
-                string a = e.ExceptionObject.Message + e.ExceptionObject.StackTrace;
+                string errorMsg = e.ExceptionObject.Message + e.ExceptionObject.StackTrace;
 
                 // Double quotes and line breaks are replaced so the message fits inside the
                 // double-quoted JavaScript string passed to Eval.
-                a = a.Replace('\"', '\'').Replace("\r\n", @"\n");
+                errorMsg = errorMsg.Replace('\"', '\'').Replace("\r\n", @"\n");
 
                 // Throwing in the page puts the error in the browser's script error reporting.
-                System.Windows.Browser.HtmlPage.Window.Eval("throw new Error(\"Unhandled Error in Silverlight Application " + a + "\");");
+                System.Windows.Browser.HtmlPage.Window.Eval("throw new Error(\"Unhandled Error in Silverlight Application " + errorMsg + "\");");
             }
             catch (Exception)
             {
