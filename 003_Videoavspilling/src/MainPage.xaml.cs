@@ -39,9 +39,8 @@ namespace Videoavspilling
         /// </summary>
         private void OppdaterSlider(object sender, EventArgs e)
         {
-          long ms = 0;
             //regner ut posisjonen i filmen i ms
-            ms += (long)Akvarium2_mp4.Position.TotalMilliseconds;
+            long ms = (long)Akvarium2_mp4.Position.TotalMilliseconds;
             //henter data til slideren
             VideoSlider.Value = ms;
             //henter data til tidsvisning
