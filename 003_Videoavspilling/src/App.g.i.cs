@@ -11,12 +11,7 @@ namespace Videoavspilling {
                 return;
             }
             _contentLoaded = true;
-
-            #if DEBUG
             System.Windows.Application.LoadComponent(this, new System.Uri("/Videoavspilling;component/App.xaml", System.UriKind.Relative));
-            #else
-            System.Windows.Application.LoadComponent(this, new System.Uri("/Videoavspilling;component/App.xaml", System.UriKind.Relative));
-            #endif
         }
     }
 }
