@@ -52,7 +52,7 @@ namespace KjoreskoleVer3
 
             // Reading stops at end of file or at the first empty line, so anything after a blank
             // line is ignored.
-            while (line != null && line != "") // Sé lenge linjen eksisterer
+            while (line != null && line != "") // Så lenge linjen eksisterer
             {
                 items = line.Split(';');
                 SporsmolTab[i] = new Test();
